@@ -15,7 +15,6 @@ namespace scpdf {
 			string strJobFile = Path.Combine(strJobFolder, "job.xml");
 
 			XmlDocument doc = new XmlDocument();
-			doc.XmlResolver = null;
 			doc.Load(strJobFile);
 			XmlNode root = doc.SelectSingleNode("/Job");
 
