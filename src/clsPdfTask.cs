@@ -386,6 +386,7 @@ namespace VisuLabel_HQ {
 						System.Diagnostics.Process proc = System.Diagnostics.Process.Start(startInfo);
 						// Blocks the calling thread, with no timeout, until the converter exits.
 						proc.WaitForExit();
+						proc.Dispose();
 
 						// load result
 						this.Clear();
