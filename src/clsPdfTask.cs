@@ -313,18 +313,18 @@ namespace VisuLabel_HQ {
 
 			// Files
 			XmlElement xe_Files = doc.CreateElement("Files");
-			foreach (string strOption in this.m_lFiles) {
+			foreach (string strFile in this.m_lFiles) {
 				XmlElement xe_File = doc.CreateElement("File");
-				xe_File.AppendChild(doc.CreateTextNode(strOption));
+				xe_File.AppendChild(doc.CreateTextNode(strFile));
 				xe_Files.AppendChild(xe_File);
 			}
 			xe_Job.AppendChild(xe_Files);
 
 			// Results
 			XmlElement xe_Results = doc.CreateElement("Results");
-			foreach (string strOption in this.m_lResults) {
+			foreach (string strResult in this.m_lResults) {
 				XmlElement xe_Result = doc.CreateElement("Result");
-				xe_Result.AppendChild(doc.CreateTextNode(strOption));
+				xe_Result.AppendChild(doc.CreateTextNode(strResult));
 				xe_Results.AppendChild(xe_Result);
 			}
 			xe_Job.AppendChild(xe_Results);
