@@ -11,9 +11,9 @@ namespace VisuLabel_HQ {
 	/// Execute reads the outcome back into this object.
 	/// </summary>
 	class clsPdfTask {
-		System.Collections.Generic.List<string> m_lOptions;
-		System.Collections.Generic.List<string> m_lFiles;
-		System.Collections.Generic.List<string> m_lResults;
+		List<string> m_lOptions;
+		List<string> m_lFiles;
+		List<string> m_lResults;
 		string m_strTask;
 		string m_strTargetFolder;
 		string m_strTargetFilename;
@@ -341,8 +341,6 @@ namespace VisuLabel_HQ {
 				xe_ErrorDescription.AppendChild(doc.CreateTextNode(this.m_strErrorDescription));
 			}
 			xe_Job.AppendChild(xe_ErrorDescription);
-
-			doc.AppendChild(xe_Job);
 
 			// save file
 			using (TextWriter sw = new StreamWriter(strFilename, false, new System.Text.UTF8Encoding(false))) {

@@ -41,7 +41,7 @@ namespace VisuLabel_HQ {
 				// Only direct children of the root become keys. A duplicate element name makes
 				// ToDictionary throw.
 				this.m_KeyValueStore = doc.Root.Elements().ToDictionary(
-					 a => a.Name.ToString(), a => a.Value.ToString()
+					 a => a.Name.ToString(), a => a.Value
 				);
 			}
 		}
