@@ -10,8 +10,6 @@ namespace VisuLabel_HQ {
 			InitializeComponent();
 			this.m_bOK = false;
 
-			this.Btn_OK.Click += Btn_OK_Click;
-			this.Btn_Cancel.Click += Btn_Cancel_Click;
 			// KeyPreview lets the form see Enter before the focused combo box or button consumes
 			// it.
 			this.KeyPreview = true;
